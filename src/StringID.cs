@@ -47,8 +47,7 @@ namespace H2.DataTypes
 			// Pads with null characters, or truncates names over 128 characters.
 			Array.Resize(ref chars, 128);
 			this.chars = chars;
-			// Cast wraps above 255, and ToString uses this count.
-			_length = (byte)newName.Length;
+			_length = (byte)Math.Min(newName.Length, 128);
 		}
 	}
 }
