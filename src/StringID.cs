@@ -47,7 +47,7 @@ namespace H2.DataTypes
 			// Pads with null characters, or truncates names over 128 characters.
 			Array.Resize(ref chars, 128);
 			this.chars = chars;
-			_length = (byte)Math.Min(newName.Length, 128);
+			_length = (byte)Math.Min(newName.Length, chars.Length);
 		}
 	}
 }
