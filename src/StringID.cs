@@ -26,9 +26,9 @@ namespace H2.DataTypes
 		public StringID(string name)
 		{
 			// Throws when name has fewer than 128 characters; the length excludes trailing null
-			// padding.
+			// padding and stops at 128.
 			chars = name.ToCharArray(0, 128);
-			_length = (byte)name.TrimEnd(new char[] { '\0' }).Length;
+			_length = (byte)Math.Min(name.TrimEnd(new char[] { '\0' }).Length, chars.Length);
 		}
 
 		public override string ToString()

@@ -11,6 +11,9 @@ namespace H2.DataTypes.Tests
 			StringID id = new StringID("default".PadRight(128, '\0'));
 			Assert.Equal("default", id.ToString());
 			Assert.Equal(7, id.Length);
+			id = new StringID(new string('a', 130));
+			Assert.Equal(new string('a', 128), id.ToString());
+			Assert.Equal(128, id.Length);
 		}
 
 		[Fact]
